@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class GenericScript : MonoBehaviour {
+	public static int SceneChecker = 0;
+	// Use this for initialization
+	void Start () {
+		// Clears all three tattoo choices so the final screen starts with none shown.
+		TattoScriptApplying.check3 = 0;
+		TattoScriptApplying1.check2 = 0;
+		TattoScriptApplying2.check1 = 0;
+		SceneChecker = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class NextAndBack : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	public void next()
+	{
+		// Moves on only after a girl is picked, which sets pp to 1.
+		if(SelectionScript.pp==1)
+		Application.LoadLevel(2);
+	}
+	public void back()
+	{
+		Application.LoadLevel(0);
+	}
+}

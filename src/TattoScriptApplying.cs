@@ -1,0 +1,175 @@
+using UnityEngine;
+
+/// <summary>
+/// One of three near-identical screen scripts; each counts itself into GenericScript.SceneChecker,
+/// and the camera scene opens only once that count reaches 3.
+/// </summary>
+public class TattoScriptApplying : MonoBehaviour {
+    /// <summary>
+    /// Holds 1 to 6 for the chosen design, reset to 0 on each Start; static, so it outlives this
+    /// scene for other scripts to read.
+    /// </summary>
+    public static int check3 = 0;
+    public UISprite[] tatto;
+    public UISprite wrapperOrig;
+    public UISprite wrapperUse;
+    public UISprite indicator;
+    public UISprite next;
+    /// <summary>
+    /// Static so it survives reloads; set in Awake and cleared once the wrapper is peeled, so the
+    /// scene counts toward SceneChecker only until it has been applied.
+    /// </summary>
+    static bool checker2 = false;
+
+    void Awake()
+    {
+        checker2 = true;
+        next.enabled = false;
+        wrapperOrig.enabled = false;
+        wrapperUse.enabled = false;
+        indicator.enabled = false;
+        // Assumes tatto has at least six entries; fewer throws IndexOutOfRangeException.
+        for (int i = 0; i < 6; i++)
+        {
+            tatto[i].enabled = false;
+        }
+    }
+    // Use this for initialization
+    void Start()
+    {
+        AdmobAdds.Load_Interstitial();
+        check3 = 0;
+        if (checker2 == true)
+        {
+            // Runs after Awake set checker2, so every load of this screen adds one, including
+            // returns via Back.
+            GenericScript.SceneChecker += 1;
+        }
+    }
+
+    void Update()
+    {
+        // GetKey is true on every frame the key is held, so a held Back requests an ad load each
+        // frame.
+        if (Input.GetKey(KeyCode.Escape))
+            AdmobAdds.Load_Interstitial();
+    }
+    public void IndicatorClick()
+    {
+        indicator.enabled = false;
+        // The 0.2 s delay lets the indicator vanish before the peel swaps wrapper sprites.
+        Invoke("wrapperRemove", 0.2f);
+    }
+    /// <summary>
+    /// Each tatooApplyN shows only design N-1, resets the wrapper to unpeeled and shows the
+    /// indicator; check3 records N.
+    /// </summary>
+    public void tatooApply1()
+    {
+        check3 = 1;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[0].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply2()
+    {
+        check3 = 2;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[1].enabled = true;
+        tatto[0].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply3()
+    {
+        check3 = 3;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[2].enabled = true;
+        tatto[1].enabled = false;
+        tatto[0].enabled = false;
+        tatto[3].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply4()
+    {
+        check3 = 4;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[3].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[0].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply5()
+    {
+        check3 = 5;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[4].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[0].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply6()
+    {
+        check3 = 6;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[5].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[0].enabled = false;
+        tatto[4].enabled = false; ;
+        indicator.enabled = true;
+    }
+    void EndScene()
+    {
+        camera.enabled = true;
+        wrapperOrig.enabled = false;
+        wrapperOrig.spriteName = "rapper1";
+    }
+    public void NextButtonAction()
+    {
+        Application.LoadLevel(1);
+    }
+    void CameraScene()
+    {
+        wrapperUse.enabled = false;
+        // Only the third counted screen jumps to scene 5; on earlier screens the user moves on
+        // with the Next button.
+        if (GenericScript.SceneChecker == 3)
+        {
+            AdmobAdds.Load_Interstitial();
+            Application.LoadLevel(5);
+        }
+    }
+    void wrapperRemove()
+    {
+        checker2 = false;
+        next.enabled = true;
+        wrapperOrig.enabled = false;
+        wrapperUse.enabled = true;
+        // Waits 1 s so the peeled wrapper is seen before CameraScene hides it.
+        Invoke("CameraScene", 1f);
+    }
+}

@@ -1,0 +1,171 @@
+using UnityEngine;
+
+/// <summary>
+/// One of three near-identical screen scripts; each counts itself into GenericScript.SceneChecker,
+/// and scene 5 loads once the count is 3.
+/// </summary>
+public class TattoScriptApplying1 : MonoBehaviour {
+    /// <summary>
+    /// Holds 1 to 6 for the chosen design, reset to 0 on each Start; static, so it outlives this
+    /// scene.
+    /// </summary>
+    public static int check2 = 0;
+    public UISprite[] tatto;
+    public UISprite wrapperOrig;
+    public UISprite wrapperUse;
+    public UISprite indicator;
+    public UISprite next;
+    /// <summary>
+    /// Static across reloads; set in Awake, cleared after the peel, so the screen adds to
+    /// SceneChecker only until it has been applied.
+    /// </summary>
+    static bool checker = false;
+
+    void Awake()
+    {
+        checker = true;
+        next.enabled = false;
+        wrapperOrig.enabled = false;
+        wrapperUse.enabled = false;
+        indicator.enabled = false;
+        // Assumes tatto has at least six entries; fewer throws IndexOutOfRangeException.
+        for (int i = 0; i < 6; i++)
+        {
+            tatto[i].enabled = false;
+        }
+    }
+    // Use this for initialization
+    void Start()
+    {
+        AdmobAdds.Load_Interstitial();
+        check2 = 0;
+        if (checker == true)
+        {
+            GenericScript.SceneChecker += 1;
+        }
+    }
+
+    void Update()
+    {
+        // GetKey fires on every frame the key is held, requesting an ad load each frame.
+        if (Input.GetKey(KeyCode.Escape))
+            AdmobAdds.Load_Interstitial();
+    }
+    public void IndicatorClick()
+    {
+        indicator.enabled = false;
+        // The 0.2 s delay lets the indicator vanish before the wrapper sprites swap.
+        Invoke("wrapperRemove", 0.2f);
+    }
+    /// <summary>
+    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator; check2
+    /// records N.
+    /// </summary>
+    public void tatooApply1()
+    {
+        check2 = 1;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[0].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply2()
+    {
+        check2 = 2;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[1].enabled = true;
+        tatto[0].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply3()
+    {
+        check2 = 3;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[2].enabled = true;
+        tatto[1].enabled = false;
+        tatto[0].enabled = false;
+        tatto[3].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply4()
+    {
+        check2 = 4;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[3].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[0].enabled = false;
+        tatto[4].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply5()
+    {
+        check2 = 5;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[4].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[0].enabled = false;
+        tatto[5].enabled = false;
+        indicator.enabled = true;
+    }
+    public void tatooApply6()
+    {
+        check2 = 6;
+        wrapperOrig.enabled = true;
+        wrapperUse.enabled = false;
+        tatto[5].enabled = true;
+        tatto[1].enabled = false;
+        tatto[2].enabled = false;
+        tatto[3].enabled = false;
+        tatto[0].enabled = false;
+        tatto[4].enabled = false; ;
+        indicator.enabled = true;
+    }
+    void EndScene()
+    {
+        camera.enabled = true;
+        wrapperOrig.enabled = false;
+        wrapperOrig.spriteName = "rapper1";
+    }
+    public void NextButtonAction()
+    {
+        Application.LoadLevel(1);
+    }
+    void CameraScene()
+    {
+        wrapperUse.enabled = false;
+        // Only the third counted screen loads scene 5; otherwise the Next button moves on.
+        if (GenericScript.SceneChecker == 3)
+        {
+            AdmobAdds.Load_Interstitial();
+            Application.LoadLevel(5);
+        }
+    }
+    void wrapperRemove()
+    {
+        checker = false;
+        next.enabled = true;
+        wrapperOrig.enabled = false;
+        wrapperUse.enabled = true;
+        // Waits 1 s so the peeled wrapper stays visible before CameraScene hides it.
+        Invoke("CameraScene", 1f);
+    }
+}
