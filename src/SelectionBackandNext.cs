@@ -13,8 +13,11 @@ public class SelectionBackandNext : MonoBehaviour {
 	
 	void Awake () {
 		
-		// Back starts hidden and nothing in this class shows it again.
+		// count starts at 1: the first character alone, and back hidden until next steps on.
 		backButton.enabled = false;
+		character[0].enabled = true;
+		character[1].enabled = false;
+		character[2].enabled = false;
 	
 	}
 	
@@ -36,10 +39,16 @@ public class SelectionBackandNext : MonoBehaviour {
 		if(count==1)
 		{
 			count++;
+			character[0].enabled = false;
+			character[1].enabled = true;
+			backButton.enabled = true;
 		}
 		else if(count==2)
 		{
 			count++;
+			character[1].enabled = false;
+			character[2].enabled = true;
+			nextButton.enabled = false;
 		}
 	}
 	
@@ -48,10 +57,16 @@ public class SelectionBackandNext : MonoBehaviour {
 		if(count==2)
 		{
 			count--;
+			character[1].enabled = false;
+			character[0].enabled = true;
+			backButton.enabled = false;
 		}
 		else if(count==3)
 		{
 			count--;
+			character[2].enabled = false;
+			character[1].enabled = true;
+			nextButton.enabled = true;
 		}
 	}
 	

@@ -84,6 +84,19 @@ public class GameTests
 	}
 
 	[Fact]
+	public void BodyPartCarouselShowsOneCharacterAndTheButtonsThatCanStep()
+	{
+		Assert.Equal(new[]
+		{
+			"level 1: SelectionBackandNext.character[0] SelectionBackandNext.nextButton",
+			"level 1: SelectionBackandNext.character[1] SelectionBackandNext.backButton SelectionBackandNext.nextButton",
+			"level 1: SelectionBackandNext.character[2] SelectionBackandNext.backButton",
+			"level 1: SelectionBackandNext.character[2] SelectionBackandNext.backButton",
+			"level 1: SelectionBackandNext.character[1] SelectionBackandNext.backButton SelectionBackandNext.nextButton",
+		}, Play("MainMenu.play", "SelectionBackandNext.next", "SelectionBackandNext.next", "SelectionBackandNext.next", "SelectionBackandNext.back").Skip(2));
+	}
+
+	[Fact]
 	public void TattooShowsTheDesignAloneAndPeelsItsWrapper()
 	{
 		Assert.Equal(new[]
