@@ -49,9 +49,10 @@ public static class Player
 			foreach (var field in script.GetType().GetFields())
 			{
 				var name = script.GetType().Name + "." + field.Name;
-				if (field.GetValue(script) is UISprite sprite && sprite.enabled)
+				var value = field.GetValue(script);
+				if (value is UISprite sprite && sprite.enabled)
 					shown += " " + name;
-				else if (field.GetValue(script) is UISprite[] sprites)
+				else if (value is UISprite[] sprites)
 					for (int i = 0; i < sprites.Length; i++)
 						if (sprites[i].enabled)
 							shown += $" {name}[{i}]";
