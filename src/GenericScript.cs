@@ -9,6 +9,10 @@ public class GenericScript : MonoBehaviour {
 		TattoScriptApplying1.check2 = 0;
 		TattoScriptApplying2.check1 = 0;
 		SceneChecker = 0;
+		// Lets each tattoo screen count once toward SceneChecker in the new game.
+		TattoScriptApplying.checker2 = true;
+		TattoScriptApplying1.checker = true;
+		TattoScriptApplying2.checker1 = true;
 	}
 	
 	// Update is called once per frame

@@ -16,14 +16,13 @@ public class TattoScriptApplying : MonoBehaviour {
     public UISprite indicator;
     public UISprite next;
     /// <summary>
-    /// Static so it survives reloads; set in Awake and cleared once the wrapper is peeled, so the
-    /// scene counts toward SceneChecker only until it has been applied.
+    /// Static so it survives reloads; set by GenericScript at each new game and cleared once the
+    /// wrapper is peeled, so the scene counts toward SceneChecker only until it has been applied.
     /// </summary>
-    static bool checker2 = false;
+    public static bool checker2 = false;
 
     void Awake()
     {
-        checker2 = true;
         next.enabled = false;
         wrapperOrig.enabled = false;
         wrapperUse.enabled = false;
@@ -41,8 +40,7 @@ public class TattoScriptApplying : MonoBehaviour {
         check3 = 0;
         if (checker2 == true)
         {
-            // Runs after Awake set checker2, so every load of this screen adds one, including
-            // returns via Back.
+            // Only the first load in a game adds one; returns after the peel do not.
             GenericScript.SceneChecker += 1;
         }
     }

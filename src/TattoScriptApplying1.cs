@@ -16,14 +16,13 @@ public class TattoScriptApplying1 : MonoBehaviour {
     public UISprite indicator;
     public UISprite next;
     /// <summary>
-    /// Static across reloads; set in Awake, cleared after the peel, so the screen adds to
-    /// SceneChecker only until it has been applied.
+    /// Static across reloads; set by GenericScript at each new game, cleared after the peel, so
+    /// the screen adds to SceneChecker only until it has been applied.
     /// </summary>
-    static bool checker = false;
+    public static bool checker = false;
 
     void Awake()
     {
-        checker = true;
         next.enabled = false;
         wrapperOrig.enabled = false;
         wrapperUse.enabled = false;

@@ -16,14 +16,13 @@ public class TattoScriptApplying2 : MonoBehaviour {
     public UISprite indicator;
     public UISprite next;
     /// <summary>
-    /// Static across reloads; set in Awake, cleared after the peel, so the screen counts toward
-    /// SceneChecker only until applied.
+    /// Static across reloads; set by GenericScript at each new game, cleared after the peel, so
+    /// the screen counts toward SceneChecker only until applied.
     /// </summary>
-    static bool checker1 = false;
+    public static bool checker1 = false;
 
     void Awake()
     {
-        checker1 = true;
         next.enabled = false;
         wrapperOrig.enabled = false;
         wrapperUse.enabled = false;

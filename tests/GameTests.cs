@@ -140,6 +140,15 @@ public class GameTests
 		Engine.RunFrames();
 		Player.Step("LastDisplayScript.Yes");
 		Assert.EndsWith("quit" + Environment.NewLine, output.ToString());
+
+		// A screen tattooed again counts once, so the final screen waits for the third part, game after game.
+		string[] Tattoo(string script, string scene) => new[] { "SelectionBackandNext." + scene, script + ".tatooApply1", script + ".IndicatorClick", script + ".NextButtonAction" };
+		var levels = Play(new[] { "MainMenu.play" }.Concat(Tattoo("TattoScriptApplying", "neckScene")).Concat(Tattoo("TattoScriptApplying", "neckScene"))
+			.Concat(Tattoo("TattoScriptApplying1", "backScene")).Concat(Tattoo("TattoScriptApplying1", "backScene")).Concat(Tattoo("TattoScriptApplying2", "shoulderScene").Take(3))
+			.Append("LastDisplayScript.Home").Append("MainMenu.play").Concat(Tattoo("TattoScriptApplying2", "shoulderScene")).Concat(Tattoo("TattoScriptApplying2", "shoulderScene"))
+			.Concat(Tattoo("TattoScriptApplying1", "backScene")).Concat(Tattoo("TattoScriptApplying", "neckScene").Take(3)).ToArray())
+			.Where(line => line.StartsWith("level")).Select(line => line[6]);
+		Assert.Equal("01444144413331333122501222122213331445", string.Concat(levels));
 	}
 
 	[Fact]
