@@ -5,9 +5,9 @@ public class GenericScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Clears all three tattoo choices so the final screen starts with none shown.
-		TattoScriptApplying.check3 = 0;
-		TattoScriptApplying1.check2 = 0;
-		TattoScriptApplying2.check1 = 0;
+		TattoScriptApplying.chosenDesign = 0;
+		TattoScriptApplying1.chosenDesign = 0;
+		TattoScriptApplying2.chosenDesign = 0;
 		SceneChecker = 0;
 		// Lets each tattoo screen count once toward SceneChecker in the new game.
 		TattoScriptApplying.checker2 = true;

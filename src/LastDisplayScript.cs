@@ -42,29 +42,29 @@ public class LastDisplayScript : MonoBehaviour {
 	void Update () {
 	
 		//NECK
-		if(TattoScriptApplying.check3==1)
+		if(TattoScriptApplying.chosenDesign==1)
 		{
 			// Choice n from 1 to 6 enables sprite n-1 (3 shows neck[2]); any other value shows
 			// none. Sprites are only ever enabled, so one stays on once shown.
 			neck[0].enabled = true;
 		}
-		else if(TattoScriptApplying.check3==2)
+		else if(TattoScriptApplying.chosenDesign==2)
 		{
 			neck[1].enabled = true;
 		}
-		else if(TattoScriptApplying.check3==3)
+		else if(TattoScriptApplying.chosenDesign==3)
 		{
 			neck[2].enabled = true;
 		}
-		else if(TattoScriptApplying.check3==4)
+		else if(TattoScriptApplying.chosenDesign==4)
 		{
 			neck[3].enabled = true;
 		}
-		else if(TattoScriptApplying.check3==5)
+		else if(TattoScriptApplying.chosenDesign==5)
 		{
 			neck[4].enabled = true;
 		}
-		else if(TattoScriptApplying.check3==6)
+		else if(TattoScriptApplying.chosenDesign==6)
 		{
 			neck[5].enabled = true;
 		}
@@ -72,55 +72,55 @@ public class LastDisplayScript : MonoBehaviour {
 		
 		//BACK
 		
-		if(TattoScriptApplying1.check2==1)
+		if(TattoScriptApplying1.chosenDesign==1)
 		{
 			back[0].enabled = true;
 			
 		}
-		else if(TattoScriptApplying1.check2==2)
+		else if(TattoScriptApplying1.chosenDesign==2)
 		{
 			back[1].enabled = true;
 		}
-		else if(TattoScriptApplying1.check2==3)
+		else if(TattoScriptApplying1.chosenDesign==3)
 		{
 			back[2].enabled = true;
 		}
-		else if(TattoScriptApplying1.check2==4)
+		else if(TattoScriptApplying1.chosenDesign==4)
 		{
 			back[3].enabled = true;
 		}
-		else if(TattoScriptApplying1.check2==5)
+		else if(TattoScriptApplying1.chosenDesign==5)
 		{
 			back[4].enabled = true;
 		}
-		else if(TattoScriptApplying1.check2==6)
+		else if(TattoScriptApplying1.chosenDesign==6)
 		{
 			back[5].enabled = true;
 		}
 		
 		//ARM
-		if(TattoScriptApplying2.check1==1)
+		if(TattoScriptApplying2.chosenDesign==1)
 		{
 			arm[0].enabled = true;
 			
 		}
-		else if(TattoScriptApplying2.check1==2)
+		else if(TattoScriptApplying2.chosenDesign==2)
 		{
 			arm[1].enabled = true;
 		}
-		else if(TattoScriptApplying2.check1==3)
+		else if(TattoScriptApplying2.chosenDesign==3)
 		{
 			arm[2].enabled = true;
 		}
-		else if(TattoScriptApplying2.check1==4)
+		else if(TattoScriptApplying2.chosenDesign==4)
 		{
 			arm[3].enabled = true;
 		}
-		else if(TattoScriptApplying2.check1==5)
+		else if(TattoScriptApplying2.chosenDesign==5)
 		{
 			arm[4].enabled = true;
 		}
-		else if(TattoScriptApplying2.check1==6)
+		else if(TattoScriptApplying2.chosenDesign==6)
 		{
 			arm[5].enabled = true;
 		}

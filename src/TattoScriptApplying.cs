@@ -9,7 +9,7 @@ public class TattoScriptApplying : MonoBehaviour {
     /// Holds 1 to 6 for the chosen design, reset to 0 on each Start; static, so it outlives this
     /// scene for other scripts to read.
     /// </summary>
-    public static int check3 = 0;
+    public static int chosenDesign = 0;
     public UISprite[] tatto;
     public UISprite wrapperOrig;
     public UISprite wrapperUse;
@@ -37,7 +37,7 @@ public class TattoScriptApplying : MonoBehaviour {
     void Start()
     {
         AdmobAdds.Load_Interstitial();
-        check3 = 0;
+        chosenDesign = 0;
         if (checker2 == true)
         {
             // Only the first load in a game adds one; returns after the peel do not.
@@ -60,11 +60,11 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     /// <summary>
     /// Each tatooApplyN shows only design N-1, resets the wrapper to unpeeled and shows the
-    /// indicator; check3 records N.
+    /// indicator; chosenDesign records N.
     /// </summary>
     public void tatooApply1()
     {
-        check3 = 1;
+        chosenDesign = 1;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[0].enabled = true;
@@ -77,7 +77,7 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     public void tatooApply2()
     {
-        check3 = 2;
+        chosenDesign = 2;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[1].enabled = true;
@@ -90,7 +90,7 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     public void tatooApply3()
     {
-        check3 = 3;
+        chosenDesign = 3;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[2].enabled = true;
@@ -103,7 +103,7 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     public void tatooApply4()
     {
-        check3 = 4;
+        chosenDesign = 4;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[3].enabled = true;
@@ -116,7 +116,7 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     public void tatooApply5()
     {
-        check3 = 5;
+        chosenDesign = 5;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[4].enabled = true;
@@ -129,7 +129,7 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     public void tatooApply6()
     {
-        check3 = 6;
+        chosenDesign = 6;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[5].enabled = true;

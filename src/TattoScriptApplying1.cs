@@ -9,7 +9,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     /// Holds 1 to 6 for the chosen design, reset to 0 on each Start; static, so it outlives this
     /// scene.
     /// </summary>
-    public static int check2 = 0;
+    public static int chosenDesign = 0;
     public UISprite[] tatto;
     public UISprite wrapperOrig;
     public UISprite wrapperUse;
@@ -37,7 +37,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     void Start()
     {
         AdmobAdds.Load_Interstitial();
-        check2 = 0;
+        chosenDesign = 0;
         if (checker == true)
         {
             GenericScript.SceneChecker += 1;
@@ -57,12 +57,12 @@ public class TattoScriptApplying1 : MonoBehaviour {
         Invoke("wrapperRemove", 0.2f);
     }
     /// <summary>
-    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator; check2
+    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator; chosenDesign
     /// records N.
     /// </summary>
     public void tatooApply1()
     {
-        check2 = 1;
+        chosenDesign = 1;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[0].enabled = true;
@@ -75,7 +75,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     }
     public void tatooApply2()
     {
-        check2 = 2;
+        chosenDesign = 2;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[1].enabled = true;
@@ -88,7 +88,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     }
     public void tatooApply3()
     {
-        check2 = 3;
+        chosenDesign = 3;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[2].enabled = true;
@@ -101,7 +101,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     }
     public void tatooApply4()
     {
-        check2 = 4;
+        chosenDesign = 4;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[3].enabled = true;
@@ -114,7 +114,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     }
     public void tatooApply5()
     {
-        check2 = 5;
+        chosenDesign = 5;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[4].enabled = true;
@@ -127,7 +127,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     }
     public void tatooApply6()
     {
-        check2 = 6;
+        chosenDesign = 6;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[5].enabled = true;

@@ -9,7 +9,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     /// Holds 1 to 6 for the chosen design, reset to 0 on each Start; static, so other scenes can
     /// read it.
     /// </summary>
-    public static int check1 = 0;
+    public static int chosenDesign = 0;
     public UISprite[] tatto;
     public UISprite wrapperOrig;
     public UISprite wrapperUse;
@@ -38,7 +38,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     {
 
         AdmobAdds.Load_Interstitial();
-        check1 = 0;
+        chosenDesign = 0;
         if (checker1 == true)
         {
             GenericScript.SceneChecker += 1;
@@ -58,12 +58,12 @@ public class TattoScriptApplying2 : MonoBehaviour {
         Invoke("wrapperRemove", 0.2f);
     }
     /// <summary>
-    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator; check1
+    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator; chosenDesign
     /// records N.
     /// </summary>
     public void tatooApply1()
     {
-        check1 = 1;
+        chosenDesign = 1;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[0].enabled = true;
@@ -76,7 +76,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     }
     public void tatooApply2()
     {
-        check1 = 2;
+        chosenDesign = 2;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[1].enabled = true;
@@ -89,7 +89,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     }
     public void tatooApply3()
     {
-        check1 = 3;
+        chosenDesign = 3;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[2].enabled = true;
@@ -102,7 +102,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     }
     public void tatooApply4()
     {
-        check1 = 4;
+        chosenDesign = 4;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[3].enabled = true;
@@ -115,7 +115,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     }
     public void tatooApply5()
     {
-        check1 = 5;
+        chosenDesign = 5;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[4].enabled = true;
@@ -128,7 +128,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     }
     public void tatooApply6()
     {
-        check1 = 6;
+        chosenDesign = 6;
         wrapperOrig.enabled = true;
         wrapperUse.enabled = false;
         tatto[5].enabled = true;

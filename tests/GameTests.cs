@@ -54,12 +54,12 @@ public class GameTests
 	[Fact]
 	public void NewGameClearsTheTattooChoicesAndTheScreenCount()
 	{
-		TattoScriptApplying.check3 = 3;
-		TattoScriptApplying1.check2 = 2;
-		TattoScriptApplying2.check1 = 1;
+		TattoScriptApplying.chosenDesign = 3;
+		TattoScriptApplying1.chosenDesign = 2;
+		TattoScriptApplying2.chosenDesign = 1;
 		GenericScript.SceneChecker = 3;
 		Play();
-		Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { TattoScriptApplying.check3, TattoScriptApplying1.check2, TattoScriptApplying2.check1, GenericScript.SceneChecker });
+		Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { TattoScriptApplying.chosenDesign, TattoScriptApplying1.chosenDesign, TattoScriptApplying2.chosenDesign, GenericScript.SceneChecker });
 	}
 
 	[Fact]
@@ -106,7 +106,7 @@ public class GameTests
 			"level 2: TattoScriptApplying2.tatto[3] TattoScriptApplying2.wrapperOrig TattoScriptApplying2.indicator",
 			"interstitial shown", "level 2: TattoScriptApplying2.tatto[3] TattoScriptApplying2.wrapperOrig TattoScriptApplying2.indicator",
 		}, Play("MainMenu.play", "SelectionBackandNext.shoulderScene", "TattoScriptApplying2.tatooApply2", "TattoScriptApplying2.tatooApply4", "escape").Skip(3));
-		Assert.Equal(4, TattoScriptApplying2.check1);
+		Assert.Equal(4, TattoScriptApplying2.chosenDesign);
 
 		var tattoo = MonoBehaviour.FindObjectsOfType<TattoScriptApplying2>().Single();
 		tattoo.IndicatorClick();
