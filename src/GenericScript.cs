@@ -10,9 +10,9 @@ public class GenericScript : MonoBehaviour {
 		TattoScriptApplying2.chosenDesign = 0;
 		SceneChecker = 0;
 		// Lets each tattoo screen count once toward SceneChecker in the new game.
-		TattoScriptApplying.checker2 = true;
-		TattoScriptApplying1.checker = true;
-		TattoScriptApplying2.checker1 = true;
+		TattoScriptApplying.notYetApplied = true;
+		TattoScriptApplying1.notYetApplied = true;
+		TattoScriptApplying2.notYetApplied = true;
 	}
 	
 	// Update is called once per frame

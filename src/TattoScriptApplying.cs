@@ -19,7 +19,7 @@ public class TattoScriptApplying : MonoBehaviour {
     /// Static so it survives reloads; set by GenericScript at each new game and cleared once the
     /// wrapper is peeled, so the scene counts toward SceneChecker only until it has been applied.
     /// </summary>
-    public static bool checker2 = false;
+    public static bool notYetApplied = false;
 
     void Awake()
     {
@@ -38,7 +38,7 @@ public class TattoScriptApplying : MonoBehaviour {
     {
         AdmobAdds.Load_Interstitial();
         chosenDesign = 0;
-        if (checker2 == true)
+        if (notYetApplied == true)
         {
             // Only the first load in a game adds one; returns after the peel do not.
             GenericScript.SceneChecker += 1;
@@ -163,7 +163,7 @@ public class TattoScriptApplying : MonoBehaviour {
     }
     void wrapperRemove()
     {
-        checker2 = false;
+        notYetApplied = false;
         next.enabled = true;
         wrapperOrig.enabled = false;
         wrapperUse.enabled = true;

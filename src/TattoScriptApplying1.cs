@@ -19,7 +19,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     /// Static across reloads; set by GenericScript at each new game, cleared after the peel, so
     /// the screen adds to SceneChecker only until it has been applied.
     /// </summary>
-    public static bool checker = false;
+    public static bool notYetApplied = false;
 
     void Awake()
     {
@@ -38,7 +38,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     {
         AdmobAdds.Load_Interstitial();
         chosenDesign = 0;
-        if (checker == true)
+        if (notYetApplied == true)
         {
             GenericScript.SceneChecker += 1;
         }
@@ -160,7 +160,7 @@ public class TattoScriptApplying1 : MonoBehaviour {
     }
     void wrapperRemove()
     {
-        checker = false;
+        notYetApplied = false;
         next.enabled = true;
         wrapperOrig.enabled = false;
         wrapperUse.enabled = true;

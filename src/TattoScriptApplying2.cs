@@ -19,7 +19,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     /// Static across reloads; set by GenericScript at each new game, cleared after the peel, so
     /// the screen counts toward SceneChecker only until applied.
     /// </summary>
-    public static bool checker1 = false;
+    public static bool notYetApplied = false;
 
     void Awake()
     {
@@ -39,7 +39,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
 
         AdmobAdds.Load_Interstitial();
         chosenDesign = 0;
-        if (checker1 == true)
+        if (notYetApplied == true)
         {
             GenericScript.SceneChecker += 1;
         }
@@ -161,7 +161,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
     }
     void wrapperRemove()
     {
-        checker1 = false;
+        notYetApplied = false;
         wrapperOrig.enabled = false;
         wrapperUse.enabled = true;
         next.enabled = true;
