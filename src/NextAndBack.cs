@@ -13,8 +13,8 @@ public class NextAndBack : MonoBehaviour {
 	}
 	public void next()
 	{
-		// Moves on only after a girl is picked, which sets pp to 1.
-		if(SelectionScript.pp==1)
+		// Moves on only after a girl is picked, which sets girlPicked to 1.
+		if(SelectionScript.girlPicked==1)
 		Application.LoadLevel(2);
 	}
 	public void back()

@@ -5,7 +5,7 @@ public class SelectionScript : MonoBehaviour {
 	public UISprite[] tick;
 	
 	public static int girlCheck = 0;
-	public static int pp = 0;
+	public static int girlPicked = 0;
 	// Use this for initialization
 	
 	void Awake () 
@@ -16,8 +16,9 @@ public class SelectionScript : MonoBehaviour {
 	}
 	void Start () 
 	{
-	// pp stays 0 until a girl is tapped, so NextAndBack.next won't advance; girl 1 is the default.
-	pp=0;
+	// girlPicked stays 0 until a girl is tapped, so NextAndBack.next won't advance; girl 1 is the
+	// default.
+	girlPicked=0;
 	girlCheck = 1;
 	}
 	
@@ -35,7 +36,7 @@ public class SelectionScript : MonoBehaviour {
 	{
 		// Each princess method records a pick, shows only its own tick and stores girl number 1 to
 		// 3.
-		pp=1;
+		girlPicked=1;
 		tick[0].enabled = true;
 		tick[1].enabled = false;
 		tick[2].enabled = false;
@@ -44,7 +45,7 @@ public class SelectionScript : MonoBehaviour {
 	
 	public void princess2()
 	{
-		pp=1;
+		girlPicked=1;
 		tick[0].enabled = false;
 		tick[1].enabled = true;
 		tick[2].enabled = false;
@@ -53,7 +54,7 @@ public class SelectionScript : MonoBehaviour {
 	
 	public void princess3()
 	{
-		pp=1;
+		girlPicked=1;
 		tick[0].enabled = false;
 		tick[1].enabled = false;
 		tick[2].enabled = true;
