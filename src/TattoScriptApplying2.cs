@@ -136,7 +136,7 @@ public class TattoScriptApplying2 : MonoBehaviour {
         tatto[2].enabled = false;
         tatto[3].enabled = false;
         tatto[0].enabled = false;
-        tatto[4].enabled = false; ;
+        tatto[4].enabled = false;
         indicator.enabled = true;
     }
     void EndScene()
