@@ -40,7 +40,7 @@ public class TattoScriptApplying : MonoBehaviour {
         chosenDesign = 0;
         if (notYetApplied == true)
         {
-            // Only the first load in a game adds one; returns after the peel do not.
+            // Each load before the peel adds one; returns after the peel do not.
             GenericScript.SceneChecker += 1;
         }
     }

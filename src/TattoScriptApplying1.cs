@@ -57,8 +57,8 @@ public class TattoScriptApplying1 : MonoBehaviour {
         Invoke("wrapperRemove", 0.2f);
     }
     /// <summary>
-    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator; chosenDesign
-    /// records N.
+    /// Each tatooApplyN shows only design N-1, resets the wrapper and shows the indicator;
+    /// chosenDesign records N.
     /// </summary>
     public void tatooApply1()
     {
